@@ -91,6 +91,28 @@ namespace WelraVan {
 
 
     /// <summary>
+    /// The caller's face of the dialog events; the runtime's COM support finds the provider through
+    /// the attribute and creates it with the component as its container.
+    /// </summary>
+    [ComEventInterface(typeof(__xnDialogs), typeof(__xnDialogs_EventProvider))]
+    public interface __xnDialogs_Event {
+        void add_WMCommand(__xnDialogs_WMCommandEventHandler handler);
+        void remove_WMCommand(__xnDialogs_WMCommandEventHandler handler);
+        void add_InitDialog(__xnDialogs_InitDialogEventHandler handler);
+        void remove_InitDialog(__xnDialogs_InitDialogEventHandler handler);
+        void add_FileChange(__xnDialogs_FileChangeEventHandler handler);
+        void remove_FileChange(__xnDialogs_FileChangeEventHandler handler);
+        void add_FolderChange(__xnDialogs_FolderChangeEventHandler handler);
+        void remove_FolderChange(__xnDialogs_FolderChangeEventHandler handler);
+        void add_DialogOK(__xnDialogs_DialogOKEventHandler handler);
+        void remove_DialogOK(__xnDialogs_DialogOKEventHandler handler);
+        void add_TypeChange(__xnDialogs_TypeChangeEventHandler handler);
+        void remove_TypeChange(__xnDialogs_TypeChangeEventHandler handler);
+        void add_DialogClose(__xnDialogs_DialogCloseEventHandler handler);
+        void remove_DialogClose(__xnDialogs_DialogCloseEventHandler handler);
+    }
+
+    /// <summary>
     /// Bridges .NET add/remove of dialog events to COM Advise/Unadvise on one connection point,
     /// shared by every subscription of this provider.
     /// </summary>
@@ -592,6 +614,15 @@ namespace WelraVan {
     }
 
     /// <summary>
+    /// The caller's face of the timer event, joined to its provider as the dialog one is.
+    /// </summary>
+    [ComEventInterface(typeof(__xnTimer), typeof(__xnTimer_EventProvider))]
+    public interface __xnTimer_Event {
+        void add_OnTimer(__xnTimer_OnTimerEventHandler handler);
+        void remove_OnTimer(__xnTimer_OnTimerEventHandler handler);
+    }
+
+    /// <summary>
     /// Same lazy connect, per-handler Advise and last-remove teardown as the dialog provider, for
     /// the single OnTimer event.
     /// </summary>
@@ -746,5 +777,13 @@ namespace WelraVan {
         efCrLf = 0,
         efLf = 1,
         efNoFolding = 2,
+    }
+
+    /// <summary>
+    /// The Win32 GetSystemMetrics indices that xnGetSystemMetrics takes.
+    /// </summary>
+    public enum xn_eSystemMetrics {
+        SM_CXSCREEN = 0,
+        SM_CYSCREEN = 1,
     }
 }
