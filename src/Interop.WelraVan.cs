@@ -541,7 +541,7 @@ namespace WelraVan {
     /// Dispatch-only event interface; the dispatch ids 1 to 7 must match the source's event ids for
     /// calls to reach the right method.
     /// </summary>
-    [ComImport, TypeLibType(((short) (TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden))), Guid("20F40B20-06D5-4DC4-82C2-5DA9F4117AA7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden), Guid("20F40B20-06D5-4DC4-82C2-5DA9F4117AA7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface __xnDialogs {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(1), PreserveSig]
         void WMCommand([In] int hDlg, [In] [Out] ref int wParam, [In] [Out] ref int lParam);
@@ -586,7 +586,7 @@ namespace WelraVan {
     /// <summary>
     /// Dispatch-only event interface with a single event, dispatch id 1, for the timer tick.
     /// </summary>
-    [ComImport, TypeLibType(((short) (TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden))), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("BD2C62A8-CC50-4654-A8D0-B98E264CEE39")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FHidden), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("BD2C62A8-CC50-4654-A8D0-B98E264CEE39")]
     public interface __xnTimer {
         [PreserveSig, DispId(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void OnTimer();

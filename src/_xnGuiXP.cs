@@ -2,12 +2,12 @@ namespace WelraVan {
     using System.Runtime.InteropServices;
 
     /// <summary>
-    /// Binds by GUID to an existing dual interface; TypeLibType 4304 marks it dual, dispatchable
-    /// and hidden, so member order must match the type library.
+    /// Binds by GUID to an existing interface that the type library marks dual, dispatchable,
+    /// non-extensible and hidden, so member order must match the type library.
     /// </summary>
     [ComImport()]
     [Guid("91D0DFF8-1E05-4274-9E6F-7F07F5D4590C")]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnGuiXP {
 
         [DispId(1610809344)]

@@ -3,7 +3,7 @@ namespace WelraVan {
 
     [ComImport()]
     [Guid("DF8FF8F6-5D1E-40B3-B87B-FA0008758BE0")]
-    [TypeLibType(4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface _xnMD5 {
 
         /// <summary>
