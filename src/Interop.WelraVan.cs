@@ -126,21 +126,15 @@ namespace WelraVan {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
-            System.Guid eventsGuid;
-            byte[] guidBytes;
             // These 16 bytes form the same GUID as the __xnDialogs interface attribute, in the
             // Guid(byte[]) layout where the first three fields are little-endian; changing one
             // without the other makes FindConnectionPoint look up a different event interface.
-            guidBytes = new byte[0x10] 
+            System.Guid eventsGuid = new Guid(new byte[0x10]
             { 0x20, 0xb, 0xf4, 0x20, 0xd5, 0x6, 0xc4, 0x4d, 0x82, 0xc2, 
-            0x5d, 0xa9, 0xf4, 0x11, 0x7a, 0xa7 }
-            ;
-            eventsGuid = new Guid(guidBytes);
+            0x5d, 0xa9, 0xf4, 0x11, 0x7a, 0xa7 });
             // The out parameter is not checked for null here, so if the container has no such
             // connection point the later Advise call fails instead of Init.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -632,19 +626,13 @@ namespace WelraVan {
         private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
-            System.Guid eventsGuid;
-            byte[] guidBytes;
             // These 16 bytes must stay the same GUID as the __xnTimer interface attribute, in the
             // Guid(byte[]) layout with the first three fields little-endian, or
             // FindConnectionPoint asks for a different event interface.
-            guidBytes = new byte[0x10] 
+            System.Guid eventsGuid = new Guid(new byte[0x10]
             { 0xa8, 0x62, 0x2c, 0xbd, 0x50, 0xcc, 0x54, 0x46, 0xa8, 0xd0, 
-            0xb9, 0x8e, 0x26, 0x4c, 0xee, 0x39 }
-            ;
-            eventsGuid = new Guid(guidBytes);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) connectionPoint;
+            0xb9, 0x8e, 0x26, 0x4c, 0xee, 0x39 });
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
