@@ -30,25 +30,21 @@ namespace WelraVan {
             // receives every event of the interface.
             if ( m_WMCommandDelegate != null ) {
                 m_WMCommandDelegate(hDlg, ref wParam, ref lParam);
-                return;
             }
         }
         public void InitDialog(int hDlg) {
             if ( m_InitDialogDelegate != null ) {
                 m_InitDialogDelegate(hDlg);
-                return;
             }
         }
         public void FileChange(int hDlg) {
             if ( m_FileChangeDelegate != null ) {
                 m_FileChangeDelegate(hDlg);
-                return;
             }
         }
         public void FolderChange(int hDlg) {
             if ( m_FolderChangeDelegate != null ) {
                 m_FolderChangeDelegate(hDlg);
-                return;
             }
         }
         /// <summary>
@@ -57,19 +53,16 @@ namespace WelraVan {
         public void DialogOK(ref bool bCancel) {
             if ( m_DialogOKDelegate != null ) {
                 m_DialogOKDelegate(ref bCancel);
-                return;
             }
         }
         public void TypeChange(int hDlg) {
             if ( m_TypeChangeDelegate != null ) {
                 m_TypeChangeDelegate(hDlg);
-                return;
             }
         }
         public void DialogClose() {
             if ( m_DialogCloseDelegate != null ) {
                 m_DialogCloseDelegate();
-                return;
             }
         }
 
@@ -150,14 +143,11 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
                 // Each subscription gets its own sink helper and its own Advise cookie, so the
                 // source calls every subscribed handler separately rather than through one
-                // multicast delegate.
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                // The cookie is stored on the helper because Unadvise in the matching remove_
-                // needs exactly this value to detach this one sink.
-                sinkHelper.m_dwCookie = cookie;
+                // multicast delegate. The cookie is stored on the helper because Unadvise in the
+                // matching remove_ needs exactly this value to detach this one sink.
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 // The delegate is set only after Advise succeeds; if Advise throws, nothing is
                 // added to the list and the helper is simply dropped.
                 sinkHelper.m_WMCommandDelegate = handler;
@@ -166,7 +156,6 @@ namespace WelraVan {
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_WMCommand(__xnDialogs_WMCommandEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -220,16 +209,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_InitDialogDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_InitDialog(__xnDialogs_InitDialogEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -270,16 +256,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FileChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_FileChange(__xnDialogs_FileChangeEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -320,16 +303,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_FolderChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_FolderChange(__xnDialogs_FolderChangeEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -370,16 +350,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_DialogOKDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_DialogOK(__xnDialogs_DialogOKEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -420,16 +397,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_TypeChangeDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_TypeChange(__xnDialogs_TypeChangeEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -470,16 +444,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnDialogs_SinkHelper sinkHelper = new __xnDialogs_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_DialogCloseDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_DialogClose(__xnDialogs_DialogCloseEventHandler handler) {
             System.Threading.Monitor.Enter(this);
@@ -597,7 +568,6 @@ namespace WelraVan {
         public void OnTimer() {
             if ( m_OnTimerDelegate != null ) {
                 m_OnTimerDelegate();
-                return;
             }
         }
 
@@ -643,16 +613,13 @@ namespace WelraVan {
                     this.Init();
                 }
                 __xnTimer_SinkHelper sinkHelper = new __xnTimer_SinkHelper();
-                int cookie = 0;
-                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
-                sinkHelper.m_dwCookie = cookie;
+                this.m_ConnectionPoint.Advise(sinkHelper, out sinkHelper.m_dwCookie);
                 sinkHelper.m_OnTimerDelegate = handler;
                 this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
             }
-            return;
         }
         public void remove_OnTimer(__xnTimer_OnTimerEventHandler handler) {
             System.Threading.Monitor.Enter(this);
